@@ -73,7 +73,7 @@ public class CapRotation : MonoBehaviour {
 	}
 	void nexteffect()
 	{
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	void next()
 	{

@@ -135,7 +135,7 @@ public class FloorCleaning : MonoBehaviour
 	void nexteffect()
 	{
 		
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	
 	void next()

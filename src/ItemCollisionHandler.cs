@@ -67,62 +67,62 @@ public class ItemCollisionHandler : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Removing DragDrop locks the placed item, hiding it at alpha 0 and showing the slot at full
+	/// Removing dg locks the placed item, hiding it at alpha 0 and showing the slot at full
 	/// alpha makes it look settled into place. Every DisableObj method has this shape.
 	/// </summary>
 	void DisableObj1()
 	{
 		// GameObject.Find only returns active objects, so "Item1" must stay active until it is
 		// placed here.
-		Destroy(GameObject.Find ("Item1").GetComponent<DragDrop>());
+		Destroy(GameObject.Find ("Item1").GetComponent<dg>());
 		GameObject.Find ("Item1").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
 		GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 	}
 	
 	void DisableObj2()
 	{
-		Destroy(GameObject.Find ("Item2").GetComponent<DragDrop>());
+		Destroy(GameObject.Find ("Item2").GetComponent<dg>());
 		GameObject.Find ("Item2").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
 		GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 	}
 	
 	void DisableObj3()
 	{
-		Destroy(GameObject.Find ("Item3").GetComponent<DragDrop>());
+		Destroy(GameObject.Find ("Item3").GetComponent<dg>());
 		GameObject.Find ("Item3").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
 		GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 
 	}
 	void DisableObj4()
 	{
-		Destroy(GameObject.Find ("Item4").GetComponent<DragDrop>());
+		Destroy(GameObject.Find ("Item4").GetComponent<dg>());
 		GameObject.Find ("Item4").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
 		GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 	}
 	void DisableObj5()
 	{
-		Destroy(GameObject.Find ("Item5").GetComponent<DragDrop>());
+		Destroy(GameObject.Find ("Item5").GetComponent<dg>());
 		GameObject.Find ("Item5").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
 		GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 	}
 	
 	void DisableObj6()
 	{	
-		Destroy(GameObject.Find ("Item6").GetComponent<DragDrop>());
+		Destroy(GameObject.Find ("Item6").GetComponent<dg>());
 		GameObject.Find ("Item6").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
 		GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 
 	}
 	void DisableObj7()
 	{
-		Destroy(GameObject.Find ("Item7").GetComponent<DragDrop>());
+		Destroy(GameObject.Find ("Item7").GetComponent<dg>());
 		GameObject.Find ("Item7").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
 		GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 
 	}
 	void DisableObj8()
 	{
-		Destroy(GameObject.Find ("Item8").GetComponent<DragDrop>());
+		Destroy(GameObject.Find ("Item8").GetComponent<dg>());
 		GameObject.Find ("Item8").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
 		GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 

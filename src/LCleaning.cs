@@ -131,7 +131,7 @@ public class LCleaning : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Slides the next button in with a bounce; when it lands, nexteffect adds LeftArrowEffect to
+	/// Slides the next button in with a bounce; when it lands, nexteffect adds rightarrow to
 	/// it.
 	/// </summary>
 	public void endscene()
@@ -155,7 +155,7 @@ public class LCleaning : MonoBehaviour {
 
 	void nexteffect()
 	{
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 
 	void next()

@@ -130,7 +130,7 @@ public class LFloorCleaning : MonoBehaviour {
 	
 	void nexteffect()
 	{
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	
 	void next()

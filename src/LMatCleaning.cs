@@ -92,7 +92,7 @@ public class LMatCleaning : MonoBehaviour {
 	
 	void nexteffect()
 	{
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	
 	void next()

@@ -84,7 +84,7 @@ public class LNetCleaning : MonoBehaviour {
 	
 	void nexteffect()
 	{
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	
 	void next()

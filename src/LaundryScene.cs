@@ -137,7 +137,7 @@ public class LaundryScene : MonoBehaviour {
 	}
 	void nexteffect()
 	{
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	// Update is called once per frame
 	void Update () {

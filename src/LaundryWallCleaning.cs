@@ -46,7 +46,7 @@ public class LaundryWallCleaning : MonoBehaviour {
 	}
 	void nexteffect()
 	{
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	void next()
 	{

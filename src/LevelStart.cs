@@ -19,7 +19,7 @@ public class LevelStart : MonoBehaviour {
 	}
 	void nexteffect()
 	{
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	void next()
 	{

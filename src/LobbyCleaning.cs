@@ -139,7 +139,7 @@ public class LobbyCleaning : MonoBehaviour {
 	}
 	void nexteffect() {
 	
-		GameObject.Find ("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find ("next").AddComponent<rightarrow>();
 	}
 	void next(){
 	}

@@ -204,7 +204,7 @@ public class LobbyScene : MonoBehaviour {
 	}
 	void nexteffect() {
 
-		GameObject.Find ("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find ("next").AddComponent<rightarrow>();
 	}
 	void next(){
 	}

@@ -61,7 +61,7 @@ public class LobbyWallCleaning : MonoBehaviour {
 	}
 	void nexteffect() {
 		
-		GameObject.Find ("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find ("next").AddComponent<rightarrow>();
 	}
 	void next(){
 

@@ -91,7 +91,7 @@ public class MatCleaning : MonoBehaviour
 	void nexteffect()
 	{
 		
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	
 	void next()

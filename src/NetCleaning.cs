@@ -56,7 +56,7 @@ public class NetCleaning : MonoBehaviour {
 	}
 	void nexteffect() {
 		
-		GameObject.Find ("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find ("next").AddComponent<rightarrow>();
 	}
 	void next(){
 	}

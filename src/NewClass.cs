@@ -23,7 +23,7 @@ public class NewClass : MonoBehaviour {
 	}
 	void nexteffect() {
 		
-		GameObject.Find ("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find ("next").AddComponent<rightarrow>();
 	}
 	void next(){
 		

@@ -95,7 +95,7 @@ public class ReceptionCleaning : MonoBehaviour {
 				GameObject.Find("Ind2").GetComponent<MeshRenderer>().enabled = false;
 				GameObject.Find("Dustr2").GetComponent<MeshRenderer>().enabled = false;
 				gameObject.GetComponent<BoxCollider>().enabled = false;
-				Destroy(GameObject.Find("Dustr2").GetComponent<DragDrop>());
+				Destroy(GameObject.Find("Dustr2").GetComponent<dg>());
 				Destroy(GameObject.Find("Dustr2").GetComponent<BoxCollider>());
 				ReceptionScene.Instance.WallDusterActive();
 			}
@@ -121,7 +121,7 @@ public class ReceptionCleaning : MonoBehaviour {
 	
 	void nexteffect()
 	{
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	void next()
 	{

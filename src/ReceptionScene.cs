@@ -73,7 +73,7 @@ public class ReceptionScene : MonoBehaviour {
 	/// <summary>
 	/// Works like UpdateItemsList: each call moves on one slot. ItemCollisionHandler calls it on
 	/// every match, so extra calls past the end run SparyBottleActive again and add another
-	/// jellyeffect and DragDrop.
+	/// jellyeffect and dg.
 	/// </summary>
 	public void ArrangeItemsList()
 	{	
@@ -103,7 +103,7 @@ public class ReceptionScene : MonoBehaviour {
 	{
 		GameObject.Find ("Spraybottle").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1);
 		GameObject.Find ("Spraybottle").AddComponent<jellyeffect>();
-		GameObject.Find ("Spraybottle").AddComponent<DragDrop>();
+		GameObject.Find ("Spraybottle").AddComponent<dg>();
 	}
 
 	void SprayActive()
@@ -120,21 +120,21 @@ public class ReceptionScene : MonoBehaviour {
 	{
 		GameObject.Find ("Dustr2").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1);
 		GameObject.Find ("Dustr2").AddComponent<jellyeffect>();
-		GameObject.Find ("Dustr2").AddComponent<DragDrop>();
+		GameObject.Find ("Dustr2").AddComponent<dg>();
 	}
 	
 	public void WallDusterActive()
 	{
 		GameObject.Find ("Dustr1").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1);
 		GameObject.Find ("Dustr1").AddComponent<jellyeffect>();
-		GameObject.Find ("Dustr1").AddComponent<DragDrop>();
+		GameObject.Find ("Dustr1").AddComponent<dg>();
 	}
 	
 	public void BroomActive()
 	{
 		GameObject.Find ("Broom").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1);
 		GameObject.Find ("Broom").AddComponent<jellyeffect>();
-		GameObject.Find ("Broom").AddComponent<DragDrop>();
+		GameObject.Find ("Broom").AddComponent<dg>();
 	}
 
 	public void endscene()
@@ -159,7 +159,7 @@ public class ReceptionScene : MonoBehaviour {
 	
 	void nexteffect()
 	{
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	
 	// Update is called once per frame

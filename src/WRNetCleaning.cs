@@ -90,7 +90,7 @@ public class WRNetCleaning : MonoBehaviour
 	void nexteffect()
 	{
 		
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	
 	void next()

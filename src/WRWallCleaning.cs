@@ -60,7 +60,7 @@ public class WRWallCleaning : MonoBehaviour
 	void nexteffect()
 	{
 		
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	
 	void next()

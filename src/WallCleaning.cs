@@ -55,7 +55,7 @@ public class WallCleaning : MonoBehaviour {
 				GameObject.Find("Ind4").GetComponent<MeshRenderer>().enabled = false;
 				GameObject.Find("Dustr1").GetComponent<MeshRenderer>().enabled = false;
 				gameObject.GetComponent<BoxCollider>().enabled = false;
-				Destroy(GameObject.Find("Dustr1").GetComponent<DragDrop>());
+				Destroy(GameObject.Find("Dustr1").GetComponent<dg>());
 				Destroy(GameObject.Find("Dustr1").GetComponent<BoxCollider>());
 				ReceptionScene.Instance.BroomActive();
 			}
@@ -81,7 +81,7 @@ public class WallCleaning : MonoBehaviour {
 	
 	void nexteffect()
 	{
-		GameObject.Find("next").AddComponent<LeftArrowEffect>();
+		GameObject.Find("next").AddComponent<rightarrow>();
 	}
 	void next()
 	{

@@ -111,7 +111,7 @@ public class WashRoomCleaning : MonoBehaviour {
     }
        
         void nexteffect() {
-            GameObject.Find("next").AddComponent<LeftArrowEffect>();
+            GameObject.Find("next").AddComponent<rightarrow>();
         }
 
         void next() { 

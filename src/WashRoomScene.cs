@@ -146,7 +146,7 @@ public class WashRoomScene : MonoBehaviour {
     }
     void nexteffect()
     {
-        GameObject.Find("next").AddComponent<LeftArrowEffect>();
+        GameObject.Find("next").AddComponent<rightarrow>();
     }
 
     public void GoToNextLevel() {

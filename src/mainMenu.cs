@@ -24,7 +24,7 @@ public class MainMenu : MonoBehaviour {
 	void nameefect(){
 
 
-		GameObject.Find ("name").AddComponent<LeftArrowEffect>();
+		GameObject.Find ("name").AddComponent<rightarrow>();
 		iTween.MoveTo(GameObject.Find("play"),iTween.Hash("x",0f,"y",-1.5f,"time",1f,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","btneffect","oncompletetarget",this.gameObject));
 
 	}
