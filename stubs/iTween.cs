@@ -87,7 +87,7 @@ public class iTween {
 			float k = t.duration <= 0f ? 1f : Math.Min (1f, t.elapsed / t.duration);
 			if (k > 0.9999f) k = 1f;
 			Vector3 a = t.back ? t.to : t.from, b = t.back ? t.from : t.to;
-			Set (t, new Vector3 (a.x + (b.x - a.x) * k, a.y + (b.y - a.y) * k, a.z + (b.z - a.z) * k));
+			Set (t, k < 1f ? new Vector3 (a.x + (b.x - a.x) * k, a.y + (b.y - a.y) * k, a.z + (b.z - a.z) * k) : b);
 			if (k < 1f) continue;
 			t.elapsed = 0f;
 			if (t.loop == LoopType.none) t.done = true;

@@ -1,0 +1,97 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+/// <summary>What the rooms' tests share: the objects every room's code finds, and the player's hand.</summary>
+static class Rooms {
+
+	/// <summary>An object with a tk2dSprite of that alpha and the other components.</summary>
+	public static GameObject Sprite (string name, float x, float y, float alpha, params Type[] more) {
+		var g = Host.Add (name, x, y, typeof (tk2dSprite));
+		g.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha);
+		foreach (var type in more) g.AddComponent (type);
+		return g;
+	}
+
+	/// <summary>A spot of dirt that a cleaning script fades; only the first of a chain starts enabled.</summary>
+	public static GameObject Spot (string name, float x, float y, Type script, bool enabled) {
+		var g = Sprite (name, x, y, 1f, typeof (BoxCollider), script);
+		g.GetComponent<BoxCollider> ().enabled = enabled;
+		return g;
+	}
+
+	/// <summary>Loads the room, built with the sounds, particles and loading panel that every room's code finds.</summary>
+	public static void Open (string level, Action build) {
+		Host.Reset ();
+		Program.AddLevels ();
+		Host.AddLevel (level, () => {
+			Program.Randoms ();
+			foreach (var name in new[] { "task4", "task5" }) Host.Add (name, 30f, 0f, typeof (AudioSource));
+			Host.Add ("newparend", 30f, 2f, typeof (ParticleSystem));
+			Sprite ("Loadingpanal", 30f, 4f, 0f, typeof (Loadingpanal));
+			build ();
+		});
+		Host.LoadLevel (level);
+		Host.Frames (1);
+	}
+
+	/// <summary>The home button, hidden until the room ends.</summary>
+	public static GameObject Home (GameObject controller) {
+		var home = Program.Button (Host.Add ("homeBtn", 8f, 4f), controller, "ShowAdHere", true);
+		home.SetActive (false);
+		return home;
+	}
+
+	public static float Alpha (string name) { return GameObject.Find (name).GetComponent<tk2dSprite> ().color.a; }
+
+	public static Vector3 At (string name) { return GameObject.Find (name).transform.position; }
+
+	public static bool Collides (string name) { return GameObject.Find (name).GetComponent<BoxCollider> ().enabled; }
+
+	/// <summary>Picks the object up, carries it to (x, y) for a frame and lets it go.</summary>
+	public static void Drop (string name, float x, float y) {
+		Host.Press (GameObject.Find (name));
+		Host.Move (x, y);
+		Host.Frames (1);
+		Host.Release ();
+	}
+
+	/// <summary>Drops each item onto its place, whose name is Sample and the item's.</summary>
+	public static void Place (params string[] items) {
+		foreach (var item in items) {
+			Drop (item, At ("Sample" + item).x, At ("Sample" + item).y);
+			Assert.Equal (0f, Alpha (item));
+			Assert.Equal (1f, Alpha ("Sample" + item));
+		}
+	}
+
+	/// <summary>Holds the tool on each spot in turn until it clears.</summary>
+	public static void Rub (string tool, params string[] spots) {
+		Host.Frames (1);
+		Host.Press (GameObject.Find (tool));
+		foreach (var spot in spots) {
+			Host.Move (At (spot).x, At (spot).y);
+			for (int i = 0; i < 300 && Alpha (spot) > 0f; i++) Host.Frames (1);
+			Assert.True (Alpha (spot) <= 0f, spot + " is not clean");
+		}
+		Host.Release ();
+	}
+
+	/// <summary>Holds the tool inside an area until the sprite has faded.</summary>
+	public static void Sweep (string tool, float x, float y, string sprite) {
+		Host.Frames (1);
+		Host.Press (GameObject.Find (tool));
+		Host.Move (x, y);
+		Host.Run (2.1f);
+		Host.Release ();
+		Assert.True (Alpha (sprite) <= 0f, sprite + " is not clean");
+	}
+
+	/// <summary>Home: the panel shows, the ad is asked for, and the room selection loads.</summary>
+	public static void GoHome (string ad) {
+		Program.Tap (GameObject.Find ("homeBtn"));
+		Assert.Contains ("ad asked for: " + ad, Host.log);
+		Host.Run (1.1f);
+		Assert.Equal ("ScrollingBg", Application.loadedLevelName);
+	}
+}
