@@ -1,14 +1,15 @@
 using UnityEngine;
 
 /// <summary>
-/// screwCounter is static, so it is shared by all four caps and keeps its value across scene
-/// reloads.
+/// screwCounter is static, so it is shared by all four caps; each cap sets it back when the level
+/// starts, so a reloaded level counts from zero again.
 /// </summary>
 public class CapRotation : MonoBehaviour {
 	MoveTo moveobj=new MoveTo();
 	static int screwCounter =0;
 	// Use this for initialization
 	void Start () {
+		screwCounter = 0;
 		GameObject.Find ("random" + Random.Range (1, 15)).GetComponent<AudioSource> ().Play ();
 	}
 	void OnTriggerStay(Collider coll)
