@@ -57,8 +57,6 @@ public class FloorCleaning : MonoBehaviour
 			if(gameObject.GetComponent<tk2dSprite>().color.a <=0)
 			{
 				gameObject.GetComponent<BoxCollider>().enabled=false;
-				// Stops the vacuum's sound once the second mark is gone.
-				coll.gameObject.GetComponent<AudioSource>().Stop();
 				GameObject.Find("Ind2").GetComponent<MeshRenderer>().enabled=false;
 				GameObject.Find("Item14").GetComponent<BoxCollider>().enabled=true;
 				
@@ -97,6 +95,8 @@ public class FloorCleaning : MonoBehaviour
 			if(gameObject.GetComponent<tk2dSprite>().color.a <=0)
 			{
 				gameObject.GetComponent<BoxCollider>().enabled=false;
+				// Stops the vacuum's sound once the last mark is gone.
+				coll.gameObject.GetComponent<AudioSource>().Stop();
 				GameObject.Find("Vaccum").GetComponent<MeshRenderer>().enabled=false;
 				GameObject.Find("Ind5").GetComponent<MeshRenderer>().enabled=false;
 				

@@ -120,6 +120,7 @@ public class LCleaning : MonoBehaviour {
 
 				GameObject.Find("Ind3").GetComponent<MeshRenderer>().enabled=false;
 				GameObject.Find("Dustr1").GetComponent<MeshRenderer>().enabled=false;
+				coll.gameObject.GetComponent<AudioSource>().Stop();
 
 				Destroy(GameObject.Find("Dustr1").GetComponent<dg>());
 				Destroy(GameObject.Find("Dustr1").GetComponent<BoxCollider>());

@@ -95,6 +95,7 @@ public class LFloorCleaning : MonoBehaviour {
 				GameObject.Find("Vaccum").GetComponent<MeshRenderer>().enabled=false;
 				// Ind5 is hidden here; it is not shown anywhere in this script.
 				GameObject.Find("Ind5").GetComponent<MeshRenderer>().enabled=false;
+				coll.gameObject.GetComponent<AudioSource>().Stop();
 
 				Destroy(GameObject.Find("Vaccum").GetComponent<dg>());
 				Destroy(GameObject.Find("Vaccum").GetComponent<BoxCollider>());

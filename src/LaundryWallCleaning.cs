@@ -25,6 +25,7 @@ public class LaundryWallCleaning : MonoBehaviour {
 				GameObject.Find("Ind6").GetComponent<MeshRenderer>().enabled=false;
 				GameObject.Find ("Dustr2").GetComponent<MeshRenderer>().enabled = false;
 				gameObject.GetComponent<BoxCollider>().enabled =false;
+				coll.gameObject.GetComponent<AudioSource>().Stop();
 				Destroy(GameObject.Find ("Dustr2").GetComponent<dg>());
 				Destroy(GameObject.Find ("Dustr2").GetComponent<BoxCollider>());
 				WashRoomScene.Instance.VaccumActive();

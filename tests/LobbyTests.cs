@@ -81,9 +81,11 @@ public class LobbyTests {
 		Assert.False (GameObject.Find ("Dustr1").GetComponent<MeshRenderer> ().enabled);
 		Rub ("NetBroom", "Item11", "Item12");
 		Rub ("Dustr2", "Item13", "Item14");
-		Sweep ("Vaccum", -1f, -2.2f, "Item15");
+		Sweep ("Vaccum", -1f, -2.2f);
+		Assert.True (Alpha ("Item15") <= 0f);
 		Assert.Equal (1f, Alpha ("Broom"));
-		Sweep ("Broom", -1f, -2.2f, "Item16");
+		Sweep ("Broom", -1f, -2.2f);
+		Assert.True (Alpha ("Item16") <= 0f);
 		Assert.Equal (1f, Alpha ("Ind8"));
 
 		OpenBoard ();
@@ -120,7 +122,8 @@ public class LobbyTests {
 		OpenBoard ();
 		Assert.Equal (0f, GameObject.Find ("LedBoard").transform.localScale.x);
 		GameObject.Find ("LobbyScene").SendMessage ("BroomActive");
-		Sweep ("Broom", -1f, -2.2f, "Item16");
+		Sweep ("Broom", -1f, -2.2f);
+		Assert.True (Alpha ("Item16") <= 0f);
 		OpenBoard ();
 		Assert.Equal (1f, GameObject.Find ("LedBoard").transform.localScale.x);
 

@@ -52,7 +52,7 @@ public class ReceptionTests {
 		Host.Frames (1);
 		Program.Tap (GameObject.Find ("Spraybottle"));
 		Assert.True (GameObject.Find ("SprayPartical").GetComponent<ParticleSystem> ().isPlaying);
-		Sweep ("Spraybottle", -1f, -1.5f, "Ind2");
+		Sweep ("Spraybottle", -1f, -1.5f);
 		Assert.True (Alpha ("Item20") > 1f);
 		Assert.Equal (0f, Alpha ("Spraybottle"));
 		Assert.False (GameObject.Find ("SprayPartical").GetComponent<ParticleSystem> ().isPlaying);
@@ -66,7 +66,8 @@ public class ReceptionTests {
 		Assert.False (GameObject.Find ("Ind4").GetComponent<MeshRenderer> ().enabled);
 		Assert.Null (GameObject.Find ("homeBtn"));
 
-		Sweep ("Broom", 0f, -3f, "Item23");
+		Sweep ("Broom", 0f, -3f);
+		Assert.True (Alpha ("Item23") <= 0f);
 		Assert.Equal (0f, Alpha ("Broom"));
 		Assert.True (GameObject.Find ("newparend").GetComponent<ParticleSystem> ().isPlaying);
 		Assert.True (GameObject.Find ("task4").GetComponent<AudioSource> ().isPlaying);

@@ -65,8 +65,14 @@ static class Rooms {
 		}
 	}
 
-	/// <summary>Holds the tool on each spot in turn until it clears.</summary>
+	/// <summary>Holds the tool on each spot in turn until it clears, and lets it go.</summary>
 	public static void Rub (string tool, params string[] spots) {
+		Hold (tool, spots);
+		Host.Release ();
+	}
+
+	/// <summary>Holds the tool on each spot in turn until it clears.</summary>
+	public static void Hold (string tool, params string[] spots) {
 		Host.Frames (1);
 		Host.Press (GameObject.Find (tool));
 		foreach (var spot in spots) {
@@ -74,17 +80,15 @@ static class Rooms {
 			for (int i = 0; i < 300 && Alpha (spot) > 0f; i++) Host.Frames (1);
 			Assert.True (Alpha (spot) <= 0f, spot + " is not clean");
 		}
-		Host.Release ();
 	}
 
-	/// <summary>Holds the tool inside an area until the sprite has faded.</summary>
-	public static void Sweep (string tool, float x, float y, string sprite) {
+	/// <summary>Holds the tool at (x, y) for as long as a fade from one to none takes, and lets it go.</summary>
+	public static void Sweep (string tool, float x, float y) {
 		Host.Frames (1);
 		Host.Press (GameObject.Find (tool));
 		Host.Move (x, y);
 		Host.Run (2.1f);
 		Host.Release ();
-		Assert.True (Alpha (sprite) <= 0f, sprite + " is not clean");
 	}
 
 	/// <summary>Home: the panel shows, the ad is asked for, and the room selection loads.</summary>
