@@ -8,7 +8,7 @@ public class LastScene : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-
+		LastSceneStart ();
 	}
 
 	/// <summary>
