@@ -70,11 +70,7 @@ public class LaundryTests {
 		Assert.True (Collides ("Item1"));
 
 		Place ("Item1", "Item2", "Item3", "Item4", "Item5", "Item6", "Item7", "Item8", "Item9", "Item10");
-		Assert.True (GameObject.Find ("newparend").GetComponent<ParticleSystem> ().isPlaying);
-		Assert.NotNull (GameObject.Find ("homeBtn"));
-		Program.Tap (GameObject.Find ("homeBtn"));
-		Assert.Equal (1f, Alpha ("Loadingpanal"));
-		GoHome ("AdMob interstitial");
+		GoHome ("AdMob interstitial", true);
 	}
 
 	[Fact]

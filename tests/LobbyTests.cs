@@ -103,8 +103,7 @@ public class LobbyTests {
 		Drop ("HangLed", 0.7f, 0.2f);
 		Assert.Equal (0f, Alpha ("HangLed"));
 		Assert.Equal (1f, Alpha ("HangLedSample"));
-		Assert.True (GameObject.Find ("newparend").GetComponent<ParticleSystem> ().isPlaying);
-		GoHome ("Chartboost interstitial");
+		GoHome ("Chartboost interstitial", false);
 	}
 
 	[Fact]

@@ -69,13 +69,7 @@ public class ReceptionTests {
 		Sweep ("Broom", 0f, -3f);
 		Assert.True (Alpha ("Item23") <= 0f);
 		Assert.Equal (0f, Alpha ("Broom"));
-		Assert.True (GameObject.Find ("newparend").GetComponent<ParticleSystem> ().isPlaying);
-		Assert.True (GameObject.Find ("task4").GetComponent<AudioSource> ().isPlaying);
-		Assert.True (GameObject.Find ("task5").GetComponent<AudioSource> ().isPlaying);
-		Assert.NotNull (GameObject.Find ("homeBtn"));
-		Program.Tap (GameObject.Find ("homeBtn"));
-		Assert.Equal (1f, Alpha ("Loadingpanal"));
-		GoHome ("AdMob interstitial");
+		GoHome ("AdMob interstitial", true);
 	}
 
 	[Fact]

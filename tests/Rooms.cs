@@ -91,9 +91,14 @@ static class Rooms {
 		Host.Release ();
 	}
 
-	/// <summary>Home: the panel shows, the ad is asked for, and the room selection loads.</summary>
-	public static void GoHome (string ad) {
+	/// <summary>The room's end shows home; home shows the loading panel or not, asks for the ad and loads the room selection.</summary>
+	public static void GoHome (string ad, bool panel) {
+		Assert.True (GameObject.Find ("newparend").GetComponent<ParticleSystem> ().isPlaying);
+		Assert.True (GameObject.Find ("task4").GetComponent<AudioSource> ().isPlaying);
+		Assert.True (GameObject.Find ("task5").GetComponent<AudioSource> ().isPlaying);
+		Assert.NotNull (GameObject.Find ("homeBtn"));
 		Program.Tap (GameObject.Find ("homeBtn"));
+		Assert.Equal (panel ? 1f : 0f, Alpha ("Loadingpanal"));
 		Assert.Contains ("ad asked for: " + ad, Host.log);
 		Host.Run (1.1f);
 		Assert.Equal ("ScrollingBg", Application.loadedLevelName);

@@ -69,11 +69,7 @@ public class WashroomTests {
 		Assert.True (Alpha ("Item18") <= 0f);
 		Assert.False (Sounds ("Waiper"));
 		Assert.Equal (0f, Alpha ("Waiper"));
-		Assert.True (GameObject.Find ("task5").GetComponent<AudioSource> ().isPlaying);
-		Assert.NotNull (GameObject.Find ("homeBtn"));
-		Program.Tap (GameObject.Find ("homeBtn"));
-		Assert.Equal (1f, Alpha ("Loadingpanal"));
-		GoHome ("AdMob interstitial");
+		GoHome ("AdMob interstitial", true);
 	}
 
 	[Theory]
