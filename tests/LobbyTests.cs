@@ -17,14 +17,8 @@ public class LobbyTests {
 	static void Build () {
 		var room = Host.Add ("LobbyScene", 0f, 0f, typeof (LobbyScene));
 		var scene = room.GetComponent<LobbyScene> ();
-		scene.DropItems = new GameObject[Trash.Length];
-		for (int i = 0; i < Trash.Length; i++) {
-			scene.DropItems[i] = Sprite (Trash[i], -7f + 1.5f * i, 6f, 1f, typeof (dg));
-			scene.DropItems[i].tag = "LobbyDustBin";
-		}
-		scene.ArrangeItems = new[] { Sprite ("Item5", -1f, 6f, 1f, typeof (dg)), Sprite ("Item6", 0.5f, 6f, 1f, typeof (dg)) };
-		Sprite ("SampleItem5", -1f, -6f, 0f, typeof (BoxCollider), typeof (ItemDropHandler));
-		Sprite ("SampleItem6", 0.5f, -6f, 0f, typeof (BoxCollider), typeof (ItemDropHandler));
+		scene.DropItems = BinItems (Trash, 6f, "LobbyDustBin");
+		scene.ArrangeItems = PlacedItems (new[] { "Item5", "Item6" }, -1f, typeof (ItemDropHandler));
 		scene.FixLedItems = new GameObject[Parts.Length];
 		for (int i = 0; i < Parts.Length; i++) {
 			scene.FixLedItems[i] = Sprite (Parts[i], -7f + 1.5f * i, -4.5f, 1f, typeof (dg));

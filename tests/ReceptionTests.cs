@@ -5,6 +5,7 @@ using static Rooms;
 public class ReceptionTests {
 
 	static readonly string[] Trash = { "Item10", "Item11", "Item12", "Item13", "Item14", "Item15" };
+	static readonly string[] Arrange = { "Item1", "Item2", "Item3", "Item4", "Item5", "Item6", "Item7", "Item8" };
 	static readonly string[] Dust = { "Item19", "Item18", "Item17", "Item16", "Item9" };
 	static readonly string[] Wall = { "Item21", "Item22", "Item24" };
 
@@ -16,16 +17,8 @@ public class ReceptionTests {
 	static void Build () {
 		var room = Host.Add ("ReceptionScene", 0f, 0f, typeof (ReceptionScene));
 		var scene = room.GetComponent<ReceptionScene> ();
-		scene.Items = new GameObject[Trash.Length];
-		for (int i = 0; i < Trash.Length; i++) {
-			scene.Items[i] = Sprite (Trash[i], -7f + 1.5f * i, 4.5f, 1f, typeof (dg));
-			scene.Items[i].tag = "DustBin";
-		}
-		scene.ArrangeItems = new GameObject[8];
-		for (int n = 1; n <= 8; n++) {
-			scene.ArrangeItems[n - 1] = Sprite ("Item" + n, -7f + 1.5f * n, 6f, 1f, typeof (dg));
-			Sprite ("SampleItem" + n, -7f + 1.5f * n, -6f, 0f, typeof (BoxCollider), typeof (ItemCollisionHandler));
-		}
+		scene.Items = BinItems (Trash, 4.5f, "DustBin");
+		scene.ArrangeItems = PlacedItems (Arrange, -5.5f, typeof (ItemCollisionHandler));
 		scene.homeBtn = Home (room);
 		for (int i = 0; i < Dust.Length; i++) Spot (Dust[i], -7f + 1.5f * i, 3f, typeof (ReceptionCleaning), i == 0);
 		for (int i = 0; i < Wall.Length; i++) Spot (Wall[i], -7f + 1.5f * i, 1.5f, typeof (WallCleaning), i == 0);
@@ -47,7 +40,7 @@ public class ReceptionTests {
 		Assert.Equal (new Vector3 (5.83f, -1.97f, 0f), At ("PaperBinTop"));
 		foreach (var trash in Trash) Assert.Equal (5.83f, At (trash).x, 3);
 
-		Place ("Item1", "Item2", "Item3", "Item4", "Item5", "Item6", "Item7", "Item8");
+		Place (Arrange);
 		Assert.Equal (1f, Alpha ("Spraybottle"));
 		Host.Frames (1);
 		Program.Tap (GameObject.Find ("Spraybottle"));

@@ -20,6 +20,26 @@ static class Rooms {
 		return g;
 	}
 
+	/// <summary>The room's trash in a row at y, draggable and tagged for its bin.</summary>
+	public static GameObject[] BinItems (string[] names, float y, string tag) {
+		var trash = new GameObject[names.Length];
+		for (int i = 0; i < names.Length; i++) {
+			trash[i] = Sprite (names[i], -7f + 1.5f * i, y, 1f, typeof (dg));
+			trash[i].tag = tag;
+		}
+		return trash;
+	}
+
+	/// <summary>Draggable items in a row at y 6 from x on, each above its place at y -6, which takes it with the handler.</summary>
+	public static GameObject[] PlacedItems (string[] names, float x, Type handler) {
+		var items = new GameObject[names.Length];
+		for (int i = 0; i < names.Length; i++) {
+			items[i] = Sprite (names[i], x + 1.5f * i, 6f, 1f, typeof (dg));
+			Sprite ("Sample" + names[i], x + 1.5f * i, -6f, 0f, typeof (BoxCollider), handler);
+		}
+		return items;
+	}
+
 	/// <summary>Loads the room, built with the sounds, particles and loading panel that every room's code finds.</summary>
 	public static void Open (string level, Action build) {
 		Host.Reset ();

@@ -19,14 +19,8 @@ public class WashroomTests {
 		Rooms.Open ("BathroomScene", () => {
 			var room = Host.Add ("WashRoomScene", 0f, 0f, typeof (WashRoomScene));
 			var scene = room.GetComponent<WashRoomScene> ();
-			scene.DropItems = new GameObject[Trash.Length];
-			for (int i = 0; i < Trash.Length; i++) {
-				scene.DropItems[i] = Sprite (Trash[i], -7f + 1.5f * i, 6f, 1f, typeof (dg));
-				scene.DropItems[i].tag = "WRDustBin";
-			}
-			scene.ArrangeItems = new[] { Sprite ("Item5", -1f, 6f, 1f, typeof (dg)), Sprite ("Item6", 0.5f, 6f, 1f, typeof (dg)) };
-			Sprite ("SampleItem5", -1f, -6f, 0f, typeof (BoxCollider), typeof (WRItemDropHandler));
-			Sprite ("SampleItem6", 0.5f, -6f, 0f, typeof (BoxCollider), typeof (WRItemDropHandler));
+			scene.DropItems = BinItems (Trash, 6f, "WRDustBin");
+			scene.ArrangeItems = PlacedItems (new[] { "Item5", "Item6" }, -1f, typeof (WRItemDropHandler));
 			scene.homeBtn = Home (room);
 			for (int i = 0; i < Wipe.Length; i++) Spot (Wipe[i], -7f + 1.5f * i, 4.5f, set[0], false);
 			Spot ("Item20", -7f, 3f, set[1], false);
