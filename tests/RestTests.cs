@@ -5,21 +5,13 @@ using static Rooms;
 
 public class RestTests {
 
-	public RestTests () {
-		Host.Reset ();
-		Program.AddLevels ();
-	}
-
-	/// <summary>Loads a level built by the builder, after the sounds and particles the scripts find.</summary>
+	/// <summary>Loads a level built by the builder, with what every room has and the end screen's and a step's particles and sound.</summary>
 	static void Load (Action build) {
-		Host.AddLevel ("Level", () => {
-			Program.Randoms ();
-			foreach (var name in new[] { "task1", "task4", "task5" }) Host.Add (name, 30f, 0f, typeof (AudioSource));
-			foreach (var name in new[] { "subpar1", "subpar2", "newparend", "starpar1" }) Host.Add (name, 30f, 2f, typeof (ParticleSystem));
+		Open ("Level", () => {
+			Host.Add ("task1", 30f, 6f, typeof (AudioSource));
+			foreach (var name in new[] { "subpar1", "subpar2", "starpar1" }) Host.Add (name, 30f, 8f, typeof (ParticleSystem));
 			build ();
 		});
-		Host.LoadLevel ("Level");
-		Host.Frames (1);
 	}
 
 	static bool Plays (string name) { return GameObject.Find (name).GetComponent<ParticleSystem> ().isPlaying; }
