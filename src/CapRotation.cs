@@ -10,7 +10,10 @@ public class CapRotation : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		screwCounter = 0;
-		GameObject.Find ("random" + Random.Range (1, 15)).GetComponent<AudioSource> ().Play ();
+		// Only the first cap plays it, so one clip starts however many caps carry this script.
+		if (gameObject.name == "ScrewCap1") {
+			GameObject.Find ("random" + Random.Range (1, 15)).GetComponent<AudioSource> ().Play ();
+		}
 	}
 	void OnTriggerStay(Collider coll)
 	{

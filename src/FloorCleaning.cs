@@ -10,7 +10,11 @@ public class FloorCleaning : MonoBehaviour
 	void Start ()
 	{
 		// The integer overload excludes the maximum, so this plays one of "random1" to "random14".
-		GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
+		// Only the first spot plays it, so one clip starts however many spots carry this script.
+		if(gameObject.name == "Item12")
+		{
+			GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
+		}
 
 	}
 	

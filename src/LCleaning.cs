@@ -14,7 +14,11 @@ public class LCleaning : MonoBehaviour {
 	
 
 		// Picks random1 to random14, since the upper bound of the int Random.Range is exclusive.
-		GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
+		// Only the first spot plays it, so one clip starts however many spots carry this script.
+		if(this.gameObject.name=="Item7")
+		{
+			GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
+		}
 
 	}
 	/// <summary>

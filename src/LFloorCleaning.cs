@@ -14,7 +14,11 @@ public class LFloorCleaning : MonoBehaviour {
 	void Start () {
 		
 		// Plays one of random1 to random14; the int upper bound is exclusive.
-		GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
+		// Only the first spot plays it, so one clip starts however many spots carry this script.
+		if(this.gameObject.name=="Item12")
+		{
+			GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
+		}
 	}
 
 	/// <summary>

@@ -12,7 +12,11 @@ public class LMatCleaning : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
+		// Only the first spot plays it, so one clip starts however many spots carry this script.
+		if(this.gameObject.name=="Item16")
+		{
+			GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
+		}
 	}
 	
 	/// <summary>

@@ -12,7 +12,10 @@ public class LobbyCleaning : MonoBehaviour {
 		// Random.Range with int bounds excludes the upper bound, so this plays one of random1 to
 		// random14. Every name in that range must exist in the scene or Find returns null and the
 		// call throws.
-		GameObject.Find ("random"+Random.Range (1,15)).GetComponent<AudioSource> ().Play ();
+		// Only the first spot plays it, so one clip starts however many spots carry this script.
+		if (this.gameObject.name=="Item7"){
+			GameObject.Find ("random"+Random.Range (1,15)).GetComponent<AudioSource> ().Play ();
+		}
 	}
 	/// <summary>
 	/// OnTriggerStay fires every physics step while the duster overlaps, so the fade speed depends

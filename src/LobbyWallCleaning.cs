@@ -8,7 +8,10 @@ public class LobbyWallCleaning : MonoBehaviour {
 
 	MoveTo moveobj=new MoveTo();
 	void Start () {
-		GameObject.Find ("random"+Random.Range (1,15)).GetComponent<AudioSource> ().Play ();
+		// Only the first spot plays it, so one clip starts however many spots carry this script.
+		if (this.gameObject.name=="Item13"){
+			GameObject.Find ("random"+Random.Range (1,15)).GetComponent<AudioSource> ().Play ();
+		}
 	}
 	/// <summary>
 	/// Called each physics step during overlap. At 0.01 alpha per call, it takes about 100 steps to

@@ -8,7 +8,11 @@ public class MatCleaning : MonoBehaviour
 	void Start ()
 	{
 		// Picks one of "random1" to "random14"; the upper bound is exclusive.
-		GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
+		// Only the first spot plays it, so one clip starts however many spots carry this script.
+		if(gameObject.name == "Item16")
+		{
+			GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
+		}
 
 	}
 	

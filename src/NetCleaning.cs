@@ -8,7 +8,10 @@ public class NetCleaning : MonoBehaviour {
 
 	MoveTo moveobj=new MoveTo();
 	void Start () {
-		GameObject.Find ("random"+Random.Range (1,15)).GetComponent<AudioSource> ().Play ();
+		// Only the first spot plays it, so one clip starts however many spots carry this script.
+		if (this.gameObject.name=="Item11"){
+			GameObject.Find ("random"+Random.Range (1,15)).GetComponent<AudioSource> ().Play ();
+		}
 	}
 	/// <summary>
 	/// One alpha step of 0.01 per physics step of overlap. Nothing clamps alpha, so it can go below

@@ -10,7 +10,11 @@ public class ReceptionCleaning : MonoBehaviour {
 	void Start () {
 		// Random.Range with ints excludes the upper bound, so this plays one of "random1" to
 		// "random14".
-		GameObject.Find ("random" + Random.Range(1,15)).GetComponent<AudioSource> ().Play ();
+		// Only the first spot plays it, so one clip starts however many spots carry this script.
+		if(this.gameObject.name == "Item19")
+		{
+			GameObject.Find ("random" + Random.Range(1,15)).GetComponent<AudioSource> ().Play ();
+		}
 	}
 
 	/// <summary>

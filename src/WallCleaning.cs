@@ -10,7 +10,11 @@ public class WallCleaning : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		GameObject.Find ("random" + Random.Range(1,15)).GetComponent<AudioSource> ().Play ();
+		// Only the first spot plays it, so one clip starts however many spots carry this script.
+		if(this.gameObject.name == "Item21")
+		{
+			GameObject.Find ("random" + Random.Range(1,15)).GetComponent<AudioSource> ().Play ();
+		}
 	}
 	
 	void OnTriggerStay(Collider coll)

@@ -9,7 +9,10 @@ public class WashRoomCleaning : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Integer Random.Range excludes the upper bound, so this plays one of random1 to random14.
-		GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
+		// Only the first spot plays it, so one clip starts however many spots carry this script.
+		if (gameObject.name == "Item7") {
+			GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
+		}
 	}
 	
 	/// <summary>

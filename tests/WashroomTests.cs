@@ -68,6 +68,19 @@ public class WashroomTests {
 
 	[Theory]
 	[MemberData (nameof (Sets))]
+	public void ACleaningScriptOnSeveralSpotsStartsOneClip (Type[] set) {
+		foreach (var (spots, script) in new[] { (Wipe, set[0]), (Floor, set[3]) }) {
+			Rooms.Open ("BathroomScene", () => {
+				for (int i = 0; i < spots.Length; i++) Spot (spots[i], -7f + 1.5f * i, 3f, script, false);
+			});
+			int playing = 0;
+			for (int i = 1; i <= 14; i++) if (Sounds ("random" + i)) playing++;
+			Assert.Equal (1, playing);
+		}
+	}
+
+	[Theory]
+	[MemberData (nameof (Sets))]
 	public void ToolSoundsWhileHeldUntilLetGoOrItsLastSpotClearsAndTheWiperCleansOnlyInItsArea (Type[] set) {
 		Open (set);
 		GameObject.Find ("WashRoomScene").SendMessage ("VaccumActive");
