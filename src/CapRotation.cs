@@ -20,7 +20,7 @@ public class CapRotation : MonoBehaviour {
 		if (gameObject.name == "ScrewCap1" && coll.gameObject.name=="Screwer") {
 
 			// Restarted on every physics step while the screwer overlaps the cap.
-			iTween.RotateTo (gameObject, iTween.Hash ("z", -1080.0f,"loopType", iTween.EaseType.linear, "time", 0.5f, "easeType", iTween.EaseType.linear));
+			iTween.RotateTo (gameObject, iTween.Hash ("z", -1080.0f,"loopType", iTween.LoopType.none, "time", 0.5f, "easeType", iTween.EaseType.linear));
 			// rotation.z is a quaternion component in -1 to 1, so this is true on the first
 			// contact and the cap counts at once.
 			if (gameObject.transform.rotation.z >= -500.0f) {
@@ -30,7 +30,7 @@ public class CapRotation : MonoBehaviour {
 		}
 		if (gameObject.name == "ScrewCap2" && coll.gameObject.name=="Screwer") {
 
-			iTween.RotateTo (gameObject, iTween.Hash ("z", -1080.0f,"loopType", iTween.EaseType.linear, "time", 0.5f, "easeType", iTween.EaseType.linear));
+			iTween.RotateTo (gameObject, iTween.Hash ("z", -1080.0f,"loopType", iTween.LoopType.none, "time", 0.5f, "easeType", iTween.EaseType.linear));
 			if(gameObject.transform.rotation.z>=-500.0f)
 			{
 				screwCounter++;
@@ -39,7 +39,7 @@ public class CapRotation : MonoBehaviour {
 		}
 		if (gameObject.name == "ScrewCap3" && coll.gameObject.name=="Screwer") {
 
-			iTween.RotateTo (gameObject, iTween.Hash ("z", -1080.0f, "loopType", iTween.EaseType.linear, "time", 0.5f, "easeType", iTween.EaseType.linear));
+			iTween.RotateTo (gameObject, iTween.Hash ("z", -1080.0f, "loopType", iTween.LoopType.none, "time", 0.5f, "easeType", iTween.EaseType.linear));
 			if(gameObject.transform.rotation.z>=-500.0f)
 			{
 				screwCounter++;
@@ -48,7 +48,7 @@ public class CapRotation : MonoBehaviour {
 		}
 		if (gameObject.name == "ScrewCap4" && coll.gameObject.name=="Screwer") {
 			
-			iTween.RotateTo (gameObject, iTween.Hash ("z", -1080.0f,"loopType", iTween.EaseType.linear, "time", 0.5f, "easeType", iTween.EaseType.linear));
+			iTween.RotateTo (gameObject, iTween.Hash ("z", -1080.0f,"loopType", iTween.LoopType.none, "time", 0.5f, "easeType", iTween.EaseType.linear));
 			if(gameObject.transform.rotation.z>=-500.0f)
 			{
 				screwCounter++;

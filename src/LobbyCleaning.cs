@@ -116,7 +116,7 @@ public class LobbyCleaning : MonoBehaviour {
 
 				// This is the last sprite in the chain. After the duster is retired, the scene
 				// moves on to the net broom step.
-				GameObject.Find ("Item20").GetComponent<BoxCollider>().enabled=true;
+				GameObject.Find ("Item20").GetComponent<BoxCollider>().enabled=false;
 				GameObject.Find ("Dustr1").GetComponent<MeshRenderer>().enabled=false;
 				// Removing the drag component and the collider means the duster can no longer be
 				// moved or trigger any dirt sprite.

@@ -38,10 +38,9 @@ public class WallCleaning : MonoBehaviour {
 			{
 				gameObject.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, gameObject.GetComponent<tk2dSprite>().color.a-0.01f);
 			}
-			// This step leaves its own collider on, unlike Item21 and Item24, so it keeps running
-			// each step while "Dustr1" stays over it.
 			if(gameObject.GetComponent<tk2dSprite>().color.a <= 0f)
 			{
+				gameObject.GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find ("Item24").GetComponent<BoxCollider>().enabled = true;
 				GameObject.Find("Ind3").GetComponent<MeshRenderer>().enabled = false;
 				GameObject.Find("Ind4").GetComponent<MeshRenderer>().enabled = true;

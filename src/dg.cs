@@ -377,12 +377,14 @@ public class dg : MonoBehaviour {
 			if(transform.name=="Waiper"){
 				if (gameObject.transform.position.x > -3.15f && gameObject.transform.position.y > -2.62f 
 				    && gameObject.transform.position.x < -0.99f && gameObject.transform.position.y < -1.21f) {
-					// The sound restarts on every frame inside the area, because Play on an
-					// AudioSource that is already playing starts it from the beginning; it is
-					// stopped once Item18 has faded out.
+					// Play on an AudioSource that is already playing starts it from the beginning,
+					// so it is started only when silent; it is stopped once Item18 has faded out.
 					if(GameObject.Find("Item18").GetComponent<tk2dSprite>().color.a<=1f)
 					{
-						GetComponent<AudioSource>().Play();
+						if(!GetComponent<AudioSource>().isPlaying)
+						{
+							GetComponent<AudioSource>().Play();
+						}
 						GameObject.Find("Item18").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,GameObject.Find("Item18").GetComponent<tk2dSprite>().color.a-0.01f);
 	
 					}
@@ -478,9 +480,7 @@ public class dg : MonoBehaviour {
 				GameObject.Find("Ind2").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 			}
 			if(transform.name=="Dustr1"){
-				// This sets Ind3 to full alpha on release, the same value OnMouseDown sets, so the
-				// hint stays visible after Dustr1 is let go.
-				GameObject.Find("Ind3").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
+				GameObject.Find("Ind3").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 			}
 		}
 		if(Application.loadedLevelName=="LobbyScene"){
