@@ -27,7 +27,7 @@ public class ScrollBg : MonoBehaviour {
 			// Waits 2 s, then scrolls "Content" to local y 32 over 5 s. Buttons and the scroll
 			// area stay off until EnableColliders runs at about 7 s.
 			iTween.MoveTo(GameObject.Find("Content"), iTween.Hash("x", 0f, 
-			                                                      "y", 32f+0f,
+			                                                      "y", 32f,
 			                                                      "Delay",2f,  
 			                                                      "time", 5f,
 			                                                      "islocal",true,
@@ -60,7 +60,7 @@ public class ScrollBg : MonoBehaviour {
 	void StartBtn()
 	{
 			iTween.MoveTo(GameObject.Find("Content"), iTween.Hash("x", 0f, 
-		                                                      "y", 25.3f+0f,
+		                                                      "y", 25.3f,
 		                                                      "Delay",0f,
 		                                                      "time", 1f,
 		                                                      "islocal",true,
