@@ -97,7 +97,7 @@ public class GymScene : MonoBehaviour {
 	{
 		// The scene is loaded straight after Show_Unity_Skippable returns, without waiting for the
 		// ad to finish.
-		UnityEngine.MonoBehaviour.print ("AD CALL HERERERE");
+		print ("AD CALL HERERERE");
 		AdsManager.Instance.Show_Unity_Skippable ();
 		Application.LoadLevel ("ScrollingBg");
 	}
